@@ -63,6 +63,7 @@ namespace ProofsAndAlgorithms.Tests
             string[] metody = new Kolokwium2.InformacjeOKlasie("Kolokwium2.InformacjeOKlasie").InformacjeOMetodach();
             Assert.Contains("Int32  Metoda(Int32 b), autor: Adam Nowicki", metody);
             Assert.Contains("String[]  InformacjeOPolach()", metody);
+            Assert.Contains("String  Concat(Object arg0, Object arg1)", new Kolokwium2.InformacjeOKlasie("System.String").InformacjeOMetodach());
         }
     }
 }

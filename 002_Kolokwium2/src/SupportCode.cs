@@ -70,9 +70,7 @@ namespace Kolokwium2
                 String tempString = method.ReturnType.Name + "  " + method.Name + "(";
 
                 ParameterInfo[] methodParams = method.GetParameters();
-                // Parameters are joined with no separator, so a method taking (int a, int b)
-                // prints as "Int32 aInt32 b".
-                foreach (ParameterInfo parametr in methodParams) { tempString += parametr.ParameterType.Name + " " + parametr.Name; } tempString += ")";
+                tempString += string.Join(", ", methodParams.Select(parametr => parametr.ParameterType.Name + " " + parametr.Name)) + ")";
 
                 // GetCustomAttribute throws AmbiguousMatchException if a method carries more than
                 // one Author; Author sets no AttributeUsage, so repeats are not allowed and at
