@@ -10,8 +10,8 @@ namespace ProofsAndAlgorithms
             if (args.Length == 0) { Console.WriteLine("Użycie: dotnet run -- PEŁNA.NAZWA.KLASY"); return; }
 
             Zadanie2.Wyswietl wyswietl = new Zadanie2.Wyswietl(args[0]);
-            Kolokwium2.InformacjeOKlasie informacje = new Kolokwium2.InformacjeOKlasie(args[0]);
             if (wyswietl.T == null) { Console.WriteLine("Nie znaleziono klasy: " + args[0]); return; }
+            Kolokwium2.InformacjeOKlasie informacje = new Kolokwium2.InformacjeOKlasie(args[0]);
 
             Wypisz("Własności (Zadanie2):", wyswietl.WyswietlPolaIWlasnosci());
             Wypisz("Metody (Zadanie2):", wyswietl.WyswietlMetody());
