@@ -27,8 +27,8 @@ namespace Zadanie2
     {
       List<String> tablica = new List<string>();
       // GetProperties with no flags yields only public instance and static properties.
-      PropertyInfo[] ALL_PROPERTIES = T.GetProperties();
-      foreach (var prop in ALL_PROPERTIES)
+      PropertyInfo[] wlasnosci = T.GetProperties();
+      foreach (var prop in wlasnosci)
       {
         tablica.Add(prop.PropertyType.Name + " " + prop.Name + " " + prop.Attributes + "");
       }
@@ -40,16 +40,15 @@ namespace Zadanie2
       List<String> tablica = new List<string>();
       // Without binding flags this returns public methods only, including inherited ones and
       // property accessors.
-      MethodInfo[] ALL_METHODS = T.GetMethods();
-      foreach (var method in ALL_METHODS)
+      MethodInfo[] metody = T.GetMethods();
+      foreach (var method in metody)
       {
         // GetCustomAttribute throws AmbiguousMatchException if a method carries more than one
         // Author.
-        var pattr = method.GetCustomAttribute(typeof(Author));
-        if(pattr!=null)
+        var autor = method.GetCustomAttribute<Author>();
+        if(autor!=null)
         {
-        var piip = pattr as Author;
-        tablica.Add("zwracany typ:" + method.ReturnType.Name + "  nazwa metody:" + method.Name+ "  Autor:"+ piip.name);
+        tablica.Add("zwracany typ:" + method.ReturnType.Name + "  nazwa metody:" + method.Name+ "  Autor:"+ autor.name);
         }
         else
         {
