@@ -75,8 +75,8 @@ namespace Kolokwium2
                 // GetCustomAttribute throws AmbiguousMatchException if a method carries more than
                 // one Author; Author sets no AttributeUsage, so repeats are not allowed and at
                 // most one is found.
-                Attribute methodAtrubite = method.GetCustomAttribute(typeof(Author));
-                if (methodAtrubite != null) { Author autUni = methodAtrubite as Author; tempString += ", autor: " + autUni.Name; }
+                Author autor = method.GetCustomAttribute<Author>();
+                if (autor != null) { tempString += ", autor: " + autor.Name; }
                 a.Add(tempString);
             }
             return a.ToArray();
